@@ -178,16 +178,14 @@ namespace WebBrowser
         string source = sr.ReadToEnd();
         sr.Close();
 
-        // Dropping "\n" and splitting on '\r' handles CRLF line endings; a file using only LF
-        // would become one single line.
-        source = source.Replace("\n", "");
-        foreach (string line in source.Split('\r'))
+        // Dropping "\r" and splitting on '\n' reads both CRLF and LF line endings.
+        source = source.Replace("\r", "");
+        foreach (string line in source.Split('\n'))
         {
           string temp = line.Trim();
-          string[] array = temp.Split('=');
+          // Only the first '=' splits, so a homeurl holding a query string such as "?a=b" is kept.
+          string[] array = temp.Split(new char[] { '=' }, 2);
 
-          // Lines with more than one '=' are skipped, so a homeurl holding a query string such as
-          // "?a=b" is never loaded.
           if (array.Length == 2)
           {
             if (array[0].Equals("loginname_off"))

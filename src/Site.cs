@@ -1,8 +1,5 @@
 using System.Collections;
 using System.Windows.Forms;
-using mshtml;
-using NaAuPlug;
-using NaAuUpdate;
 using WebBrowser;
 
 namespace WebBrowser
