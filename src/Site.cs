@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Reflection;
 using System.Windows.Forms;
 using WebBrowser;
 
@@ -661,6 +662,28 @@ namespace WebBrowser
         /// A single Site instance is created once per type, when the class is first used.
         /// </summary>
         static Site site = new Site();
+
+        /// <summary>
+        /// インスタンスの取得
+        /// </summary>
+        public static Site GetInstance()
+        {
+            return site;
+        }
+
+        /// <summary>
+        /// サイト名のリクエスト一覧を取得する。知らないサイト名には空の一覧を返す
+        /// </summary>
+        /// <param name="name">サイト名（getRequest_の後ろの名前）</param>
+        public ArrayList getRequest(string name)
+        {
+            MethodInfo method = GetType().GetMethod("getRequest_" + name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (method == null)
+            {
+                return new ArrayList();
+            }
+            return (ArrayList)method.Invoke(this, null);
+        }
 
     }
 }
