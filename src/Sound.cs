@@ -93,9 +93,9 @@ namespace WebBrowser
         int c = r.Next(2); // 0～1の乱数
 
         if(c == 0){
-          // Hour runs from 0 to 23, so at hour 0 neither branch is taken and no greeting is
-          // chosen; h <= 24 is the same as h > 12.
-          if (h>0 && h <= 12) {
+          // Hour runs from 0 to 23: hours 0 to 12 greet as the morning does; h <= 24 is the same
+          // as h > 12.
+          if (h>=0 && h <= 12) {
             stream = assembly.GetManifestResourceStream("WebBrowser.oha.wav");
           } else if (h>12 && h <= 24) {
             stream = assembly.GetManifestResourceStream("WebBrowser.konni.wav");
