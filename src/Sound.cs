@@ -19,6 +19,11 @@ namespace WebBrowser
     private Thread thread;
     private Stream stream = null;
     private Assembly assembly = Assembly.GetEntryAssembly();
+
+    /// <summary>
+    /// stream を複数のスレッドで同時に扱わないためのロック
+    /// </summary>
+    private object locker = new object();
     
     /// <summary>
     /// Config is a singleton whose constructor loads the file, so the sound flag reflects what was
@@ -53,8 +58,14 @@ namespace WebBrowser
       }
 
       try {
-      // Codes with no branch leave the stream field as it was, so an unknown code plays nothing
-      // unless a stream is still pending.
+      // A stream that no worker has taken yet is closed and replaced, so an unknown code plays
+      // nothing.
+      lock (locker) {
+        if (stream != null) {
+          stream.Close();
+          stream = null;
+        }
+      }
       if (i == 0)
       {
         stream = assembly.
@@ -202,13 +213,18 @@ namespace WebBrowser
     private void worker()
     {
         try {
-      if(stream != null)
+      // Each worker takes the stream for itself, so no other thread closes it while it plays.
+      Stream s;
+      lock (locker) {
+        s = stream;
+        stream = null;
+      }
+      if(s != null)
       {
-        SoundPlayer sp = new SoundPlayer(stream);
+        SoundPlayer sp = new SoundPlayer(s);
         sp.PlaySync();
         sp.Dispose();
-        stream.Close();
-        stream = null;
+        s.Close();
         // Another worker is started after each play; it sees a null stream and exits at once
         // unless a new one was set in the meantime.
         thread = new Thread(new ThreadStart(worker));
