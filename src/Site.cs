@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Reflection;
-using System.Windows.Forms;
-using WebBrowser;
 
 namespace WebBrowser
 {
@@ -13,7 +11,7 @@ namespace WebBrowser
     public class Site
     {
         /// <summary>
-        /// This field is never assigned or read in the methods shown here.
+        /// This field is never assigned or read.
         /// </summary>
         private Config config;
 
