@@ -182,9 +182,8 @@ namespace WebBrowser
         source = source.Replace("\r", "");
         foreach (string line in source.Split('\n'))
         {
-          string temp = line.Trim();
           // Only the first '=' splits, so a homeurl holding a query string such as "?a=b" is kept.
-          string[] array = temp.Split(new char[] { '=' }, 2);
+          string[] array = line.Trim().Split(new char[] { '=' }, 2);
 
           if (array.Length == 2)
           {

@@ -97,8 +97,7 @@ namespace WebBrowser
       }
       else if (i == 20)
       {
-        DateTime d = DateTime.Now;
-        int h       = d.Hour;   // 時
+        int h = DateTime.Now.Hour; // 時
         
         Random r = new Random(); // 乱数を作るメソッドを保持した変数
         int c = r.Next(2); // 0～1の乱数
